@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The tests share the process's current folder, environment and registry.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WinfixNEW.Tests
+{
+    /// <summary>
+    /// The program's window, shown as the program shows it. The tests run in the stand-in Windows
+    /// that stubs/run lays out in the current folder (tests/run), and lay out the rest themselves,
+    /// with forward slashes: MONO_IOMAP maps files but not folder lookups.
+    /// </summary>
+    public abstract class WindowTest : IDisposable
+    {
+        protected readonly Winfix window = new Winfix();
+        protected static readonly string Profile = "C:/Users/" + Environment.UserName;
+
+        protected WindowTest()
+        {
+            window.Show();
+            Application.DoEvents();
+        }
+
+        protected T Find<T>(string name) where T : Control
+        {
+            return (T)window.Controls.Find(name, true).Single();
+        }
+
+        protected void Click(params string[] buttons)
+        {
+            foreach (string button in buttons)
+            {
+                Find<Button>(button).PerformClick();
+                Application.DoEvents();
+            }
+        }
+
+        protected string[] ConsoleLines
+        {
+            get { return Find<ListBox>("console").Items.Cast<Winfix.wfconsole>().Select(line => line.Message).ToArray(); }
+        }
+
+        protected static void Fresh(string folder)
+        {
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            Directory.CreateDirectory(folder);
+        }
+
+        protected static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        public void Dispose()
+        {
+            window.Dispose();
+        }
+    }
+}
