@@ -12,13 +12,20 @@ namespace WinfixNEW.Tests
 {
     /// <summary>
     /// The program's window, shown as the program shows it. The tests run in the stand-in Windows
-    /// that stubs/run lays out in the current folder (tests/run), and lay out the rest themselves,
-    /// with forward slashes: MONO_IOMAP maps files but not folder lookups.
+    /// that stubs/run lays out (tests/run), and lay out the rest themselves, with forward slashes:
+    /// MONO_IOMAP maps files but not folder lookups.
     /// </summary>
     public abstract class WindowTest : IDisposable
     {
         protected readonly Winfix window = new Winfix();
         protected static readonly string Profile = "C:/Users/" + Environment.UserName;
+
+        static WindowTest()
+        {
+            // xunit moves into the tests' own folder: go back to the stand-in Windows whose
+            // profile (C:/Users/<user>) stubs/run made HOME.
+            Directory.SetCurrentDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "../../.."));
+        }
 
         protected WindowTest()
         {
