@@ -2103,7 +2103,7 @@ namespace WinfixNEW
             {
                 // The whole list is held in memory as one string and written over the hosts file
                 // in a single call.
-                string strDownloaded = wclient.DownloadString(@"https://raw.githubusercontent.com/StevenBlack/hosts/master/alternates/fakenews/hosts");
+                string strDownloaded = wclient.DownloadString(System.Configuration.ConfigurationManager.AppSettings["hosts_list_url"]);
                 // WriteAllText truncates and replaces the file. Any download or write failure
                 // leaves the existing file untouched by this call and is reported as "Writing
                 // Failed!".
