@@ -208,208 +208,208 @@ namespace WinfixNEW
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P1))
+                    else if (packages_box.Items[i].ToString().Contains(P1))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P2))
+                    else if (packages_box.Items[i].ToString().Contains(P2))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P3))
+                    else if (packages_box.Items[i].ToString().Contains(P3))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P4))
+                    else if (packages_box.Items[i].ToString().Contains(P4))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P5))
+                    else if (packages_box.Items[i].ToString().Contains(P5))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P6))
+                    else if (packages_box.Items[i].ToString().Contains(P6))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P7))
+                    else if (packages_box.Items[i].ToString().Contains(P7))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P8))
+                    else if (packages_box.Items[i].ToString().Contains(P8))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P9))
+                    else if (packages_box.Items[i].ToString().Contains(P9))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
-                    if (packages_box.Items[i].ToString().Contains(P10))
-                    {
-                        packages_box.Items.RemoveAt(i);
-                    }
-
-                    if (packages_box.Items[i].ToString().Contains(P11))
+                    else if (packages_box.Items[i].ToString().Contains(P10))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P12))
+                    else if (packages_box.Items[i].ToString().Contains(P11))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P13))
+                    else if (packages_box.Items[i].ToString().Contains(P12))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P14))
+                    else if (packages_box.Items[i].ToString().Contains(P13))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P15))
+                    else if (packages_box.Items[i].ToString().Contains(P14))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P16))
+                    else if (packages_box.Items[i].ToString().Contains(P15))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P17))
+                    else if (packages_box.Items[i].ToString().Contains(P16))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P18))
+                    else if (packages_box.Items[i].ToString().Contains(P17))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P19))
-                    {
-                        packages_box.Items.RemoveAt(i);
-                    }
-                    if (packages_box.Items[i].ToString().Contains(P20))
+                    else if (packages_box.Items[i].ToString().Contains(P18))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P21))
+                    else if (packages_box.Items[i].ToString().Contains(P19))
+                    {
+                        packages_box.Items.RemoveAt(i);
+                    }
+                    else if (packages_box.Items[i].ToString().Contains(P20))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P22))
+                    else if (packages_box.Items[i].ToString().Contains(P21))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P23))
+                    else if (packages_box.Items[i].ToString().Contains(P22))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P24))
+                    else if (packages_box.Items[i].ToString().Contains(P23))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P25))
+                    else if (packages_box.Items[i].ToString().Contains(P24))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P26))
+                    else if (packages_box.Items[i].ToString().Contains(P25))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P27))
+                    else if (packages_box.Items[i].ToString().Contains(P26))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P28))
+                    else if (packages_box.Items[i].ToString().Contains(P27))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P29))
-                    {
-                        packages_box.Items.RemoveAt(i);
-                    }
-                    if (packages_box.Items[i].ToString().Contains(P30))
+                    else if (packages_box.Items[i].ToString().Contains(P28))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P31))
+                    else if (packages_box.Items[i].ToString().Contains(P29))
+                    {
+                        packages_box.Items.RemoveAt(i);
+                    }
+                    else if (packages_box.Items[i].ToString().Contains(P30))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P32))
+                    else if (packages_box.Items[i].ToString().Contains(P31))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P33))
+                    else if (packages_box.Items[i].ToString().Contains(P32))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P34))
+                    else if (packages_box.Items[i].ToString().Contains(P33))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P35))
-                    {
-                        packages_box.Items.RemoveAt(i);
-                    }
-                    if (packages_box.Items[i].ToString().Contains(P36))
+                    else if (packages_box.Items[i].ToString().Contains(P34))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P37))
+                    else if (packages_box.Items[i].ToString().Contains(P35))
+                    {
+                        packages_box.Items.RemoveAt(i);
+                    }
+                    else if (packages_box.Items[i].ToString().Contains(P36))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P38))
+                    else if (packages_box.Items[i].ToString().Contains(P37))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P39))
+                    else if (packages_box.Items[i].ToString().Contains(P38))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P40))
+                    else if (packages_box.Items[i].ToString().Contains(P39))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P41))
+                    else if (packages_box.Items[i].ToString().Contains(P40))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(P42))
+                    else if (packages_box.Items[i].ToString().Contains(P41))
+                    {
+                        packages_box.Items.RemoveAt(i);
+                    }
+
+                    else if (packages_box.Items[i].ToString().Contains(P42))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
@@ -2259,211 +2259,211 @@ namespace WinfixNEW
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P1))
+                else if (packages_box.Items[i].ToString().Contains(P1))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P2))
+                else if (packages_box.Items[i].ToString().Contains(P2))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P3))
+                else if (packages_box.Items[i].ToString().Contains(P3))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P4))
+                else if (packages_box.Items[i].ToString().Contains(P4))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P5))
+                else if (packages_box.Items[i].ToString().Contains(P5))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P6))
+                else if (packages_box.Items[i].ToString().Contains(P6))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P7))
+                else if (packages_box.Items[i].ToString().Contains(P7))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P8))
+                else if (packages_box.Items[i].ToString().Contains(P8))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P9))
+                else if (packages_box.Items[i].ToString().Contains(P9))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
-                if (packages_box.Items[i].ToString().Contains(P10))
-                {
-                    packages_box.Items.RemoveAt(i);
-                }
-
-                if (packages_box.Items[i].ToString().Contains(P11))
+                else if (packages_box.Items[i].ToString().Contains(P10))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P12))
+                else if (packages_box.Items[i].ToString().Contains(P11))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P13))
+                else if (packages_box.Items[i].ToString().Contains(P12))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P14))
+                else if (packages_box.Items[i].ToString().Contains(P13))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P15))
+                else if (packages_box.Items[i].ToString().Contains(P14))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P16))
+                else if (packages_box.Items[i].ToString().Contains(P15))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P17))
+                else if (packages_box.Items[i].ToString().Contains(P16))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P18))
+                else if (packages_box.Items[i].ToString().Contains(P17))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P19))
-                {
-                    packages_box.Items.RemoveAt(i);
-                }
-                if (packages_box.Items[i].ToString().Contains(P20))
+                else if (packages_box.Items[i].ToString().Contains(P18))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P21))
+                else if (packages_box.Items[i].ToString().Contains(P19))
+                {
+                    packages_box.Items.RemoveAt(i);
+                }
+                else if (packages_box.Items[i].ToString().Contains(P20))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P22))
+                else if (packages_box.Items[i].ToString().Contains(P21))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P23))
+                else if (packages_box.Items[i].ToString().Contains(P22))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P24))
+                else if (packages_box.Items[i].ToString().Contains(P23))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P25))
+                else if (packages_box.Items[i].ToString().Contains(P24))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P26))
+                else if (packages_box.Items[i].ToString().Contains(P25))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P27))
+                else if (packages_box.Items[i].ToString().Contains(P26))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P28))
+                else if (packages_box.Items[i].ToString().Contains(P27))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P29))
-                {
-                    packages_box.Items.RemoveAt(i);
-                }
-                if (packages_box.Items[i].ToString().Contains(P30))
+                else if (packages_box.Items[i].ToString().Contains(P28))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P31))
+                else if (packages_box.Items[i].ToString().Contains(P29))
+                {
+                    packages_box.Items.RemoveAt(i);
+                }
+                else if (packages_box.Items[i].ToString().Contains(P30))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P32))
+                else if (packages_box.Items[i].ToString().Contains(P31))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P33))
+                else if (packages_box.Items[i].ToString().Contains(P32))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P34))
+                else if (packages_box.Items[i].ToString().Contains(P33))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P35))
-                {
-                    packages_box.Items.RemoveAt(i);
-                }
-                if (packages_box.Items[i].ToString().Contains(P36))
+                else if (packages_box.Items[i].ToString().Contains(P34))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P37))
+                else if (packages_box.Items[i].ToString().Contains(P35))
+                {
+                    packages_box.Items.RemoveAt(i);
+                }
+                else if (packages_box.Items[i].ToString().Contains(P36))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P38))
+                else if (packages_box.Items[i].ToString().Contains(P37))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P39))
+                else if (packages_box.Items[i].ToString().Contains(P38))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P40))
+                else if (packages_box.Items[i].ToString().Contains(P39))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
 
-                if (packages_box.Items[i].ToString().Contains(P41))
+                else if (packages_box.Items[i].ToString().Contains(P40))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
-                if (packages_box.Items[i].ToString().Contains(P42))
+
+                else if (packages_box.Items[i].ToString().Contains(P41))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
-                if (packages_box.Items[i].ToString().Contains(P43))
+                else if (packages_box.Items[i].ToString().Contains(P42))
+                {
+                    packages_box.Items.RemoveAt(i);
+                }
+                else if (packages_box.Items[i].ToString().Contains(P43))
                 {
                     packages_box.Items.RemoveAt(i);
                 }
