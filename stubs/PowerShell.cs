@@ -120,7 +120,6 @@ namespace System.Management.Automation
                         pipe = new object[0];
                         break;
                     case "select":
-                    case "select-object":
                         // Only the Name property is ever selected.
                         header = command.Arguments[0];
                         pipe = pipe.Select(package => ((Package)package).Name).ToList();

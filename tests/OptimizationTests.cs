@@ -62,6 +62,7 @@ namespace WinfixNEW.Tests
             Assert.Contains("Successfully stopped: DiagTrack", ConsoleLines);
             Assert.Equal("Apply", Find<System.Windows.Forms.Button>("opt_apply_button").Text);
             Assert.True(Find<System.Windows.Forms.Button>("opt_apply_button").Enabled);
+            // Back to stubs/run's layout for the tests after this one.
             Directory.CreateDirectory(temp);
         }
     }
