@@ -28,7 +28,7 @@ namespace System.Management.Automation
 
     public class PowerShell : IDisposable
     {
-        // Directory lookups don't pass through MONO_IOMAP, so the stand-in's paths are written
+        // Folder lookups don't pass through MONO_IOMAP, so the stand-in's paths are written
         // with forward slashes: C:/Users is the folder named C: under the current directory.
         private const string Users = "C:/Users";
 

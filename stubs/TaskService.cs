@@ -22,7 +22,7 @@ namespace Microsoft.Win32.TaskScheduler
     {
         public void DeleteTask(string name, bool exceptionOnNotExists)
         {
-            // Directory lookups don't pass through MONO_IOMAP, so the Windows path is mapped here.
+            // File.Exists doesn't pass through MONO_IOMAP, so the Windows path is mapped here.
             string file = (@"C:\Windows\System32\Tasks\" + name).Replace('\\', '/');
             if (!File.Exists(file))
             {

@@ -13,7 +13,7 @@ namespace WinfixNEW.Tests
     /// <summary>
     /// The program's window, shown as the program shows it. The tests run in the stand-in Windows
     /// that stubs/run lays out (tests/run), and lay out the rest themselves, with forward slashes:
-    /// MONO_IOMAP maps files but not folder lookups.
+    /// MONO_IOMAP maps file reads, writes and deletes, but not existence checks or folders.
     /// </summary>
     public abstract class WindowTest : IDisposable
     {
