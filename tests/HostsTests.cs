@@ -17,10 +17,10 @@ namespace WinfixNEW.Tests
             File.Delete(Served);
         }
 
-        // The copy runs beside the download and is not awaited by the code.
-        private static void WaitForBackup()
+        // The copy is done before the click returns, and before the download writes.
+        private static void AssertBackedUp()
         {
-            WaitFor(() => Directory.GetFiles(Etc, "hosts_old_*").Any(backup => File.ReadAllText(backup) == OldHosts));
+            Assert.Equal(OldHosts, File.ReadAllText(Directory.GetFiles(Etc, "hosts_old_*").Single()));
         }
 
         [Fact]
@@ -31,7 +31,7 @@ namespace WinfixNEW.Tests
 
             Click("adblock_button", "block_apply_button");
 
-            WaitForBackup();
+            AssertBackedUp();
             Assert.Matches(@"hosts_old_\d+$", Directory.GetFiles(Etc, "hosts_old_*").Single());
             Assert.Equal(list, File.ReadAllText(Etc + "hosts"));
             Assert.Contains("Downloading is done!", ConsoleLines);
@@ -42,7 +42,7 @@ namespace WinfixNEW.Tests
         {
             Click("adblock_button", "block_apply_button");
 
-            WaitForBackup();
+            AssertBackedUp();
             Assert.Equal(OldHosts, File.ReadAllText(Etc + "hosts"));
             Assert.Contains("Writing Failed!", ConsoleLines);
         }

@@ -30,6 +30,8 @@ namespace WinfixNEW.Tests
             string discordCache = Profile + "/AppData/Roaming/discord/Cache";
             Directory.CreateDirectory(discordCache);
             File.WriteAllText(Path.Combine(temp, "left.tmp"), "x");
+            Directory.CreateDirectory(Path.Combine(temp, "setup"));
+            File.WriteAllText(Path.Combine(temp, "setup/part.tmp"), "x");
             File.WriteAllText(discordCache + "/data_0", "x");
             File.Delete(NetworkLog);
 
@@ -47,8 +49,10 @@ namespace WinfixNEW.Tests
             }
             Assert.All(new[] { "DiagTrack", "SysMain", "RemoteRegistry" }, service => Assert.Equal("Stopped", File.ReadAllText(Services + service)));
             Assert.All(tasks, task => Assert.False(File.Exists(Tasks + task)));
-            Assert.False(Directory.Exists(temp));
-            Assert.False(Directory.Exists(discordCache));
+            // Emptied, not removed.
+            Assert.Empty(Directory.GetFileSystemEntries(temp));
+            Assert.Empty(Directory.GetFileSystemEntries(discordCache));
+            Assert.Contains("Folder successfully cleared: " + temp, ConsoleLines);
             WaitFor(() => File.Exists(NetworkLog) && File.ReadAllLines(NetworkLog).Count(line => line.StartsWith("netsh")) == 6);
             string[] network = File.ReadAllLines(NetworkLog);
             foreach (string adapter in new[] { "Ethernet", "Wi-Fi", "Ethernet 2" })
@@ -62,8 +66,6 @@ namespace WinfixNEW.Tests
             Assert.Contains("Successfully stopped: DiagTrack", ConsoleLines);
             Assert.Equal("Apply", Find<System.Windows.Forms.Button>("opt_apply_button").Text);
             Assert.True(Find<System.Windows.Forms.Button>("opt_apply_button").Enabled);
-            // Back to stubs/run's layout for the tests after this one.
-            Directory.CreateDirectory(temp);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,13 +13,24 @@ using Xunit;
 namespace WinfixNEW.Tests
 {
     /// <summary>
-    /// The program's window, shown as the program shows it. The tests run in the stand-in Windows
-    /// that stubs/run lays out (tests/run), and lay out the rest themselves, with forward slashes:
-    /// MONO_IOMAP maps file reads, writes and deletes, but not existence checks or folders.
+    /// The program's window.
     /// </summary>
-    public abstract class WindowTest : IDisposable
+    public abstract class WindowTest : WindowTest<Winfix>
     {
-        protected readonly Winfix window = new Winfix();
+        protected string[] ConsoleLines
+        {
+            get { return Find<ListBox>("console").Items.Cast<Winfix.wfconsole>().Select(line => line.Message).ToArray(); }
+        }
+    }
+
+    /// <summary>
+    /// A version of the main window, shown as the program shows it. The tests run in the stand-in
+    /// Windows that stubs/run lays out (tests/run), and lay out the rest themselves, with forward
+    /// slashes: MONO_IOMAP maps file reads, writes and deletes, but not existence checks or folders.
+    /// </summary>
+    public abstract class WindowTest<TWindow> : IDisposable where TWindow : Form, new()
+    {
+        protected readonly TWindow window = new TWindow();
         protected static readonly string Profile = "C:/Users/" + Environment.UserName;
 
         static WindowTest()
@@ -47,9 +60,16 @@ namespace WinfixNEW.Tests
             }
         }
 
-        protected string[] ConsoleLines
+        // Draws a console row as Windows asks for it; -1 is the row an empty owner-drawn list is
+        // drawn with when it gets the focus.
+        protected void DrawConsoleRow(int index)
         {
-            get { return Find<ListBox>("console").Items.Cast<Winfix.wfconsole>().Select(line => line.Message).ToArray(); }
+            ListBox console = Find<ListBox>("console");
+            using (Graphics graphics = console.CreateGraphics())
+            {
+                typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(console, new object[] { new DrawItemEventArgs(graphics, console.Font, console.ClientRectangle, index, DrawItemState.Focus) });
+            }
         }
 
         protected static void Fresh(string folder)

@@ -51,6 +51,13 @@ namespace WinfixNEW.Tests
         }
 
         [Fact]
+        public void ConsoleDrawsNoRowWhileEmpty()
+        {
+            Assert.Empty(Find<ListBox>("console").Items);
+            DrawConsoleRow(-1);
+        }
+
+        [Fact]
         public void XButtonClosesTheWindow()
         {
             Click("close_button");

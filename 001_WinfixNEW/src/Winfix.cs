@@ -67,21 +67,25 @@ namespace WinfixNEW
 
         /// <summary>
         /// Paints one console row, because the list uses OwnerDrawFixed and draws nothing itself.
-        /// Items that are not wfconsole give null from the "as" cast and are left blank. Only the
-        /// text is drawn, so no background or selection highlight is painted.
+        /// Items that are not wfconsole give null from the "as" cast and are left blank, and so
+        /// does index -1, which an empty list is drawn with. Only the text is drawn, so no
+        /// background or selection highlight is painted.
         /// </summary>
         private void opt_console_DrawItem(object sender, DrawItemEventArgs e)
         {
             // Get the Item object to determine the color stored within
-            wfconsole item = console.Items[e.Index] as wfconsole;
+            wfconsole item = e.Index < 0 ? null : console.Items[e.Index] as wfconsole;
             if (item != null)
             {
-                // Draw the text
-                e.Graphics.DrawString(item.Message,    // get the text to draw from the Item object
-                    console.Font,        // assign the font
-                    new SolidBrush(item.ItemColor),    // assign the color
-                    e.Bounds.X, e.Bounds.Y
-                );
+                using (SolidBrush brush = new SolidBrush(item.ItemColor))
+                {
+                    // Draw the text
+                    e.Graphics.DrawString(item.Message,    // get the text to draw from the Item object
+                        console.Font,        // assign the font
+                        brush,    // assign the color
+                        e.Bounds.X, e.Bounds.Y
+                    );
+                }
             }
         }
 
@@ -1865,9 +1869,8 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             console.Items.Add(new wfconsole(Color.Turquoise, ""));
             console.SelectedIndex = console.Items.Count - 1;
-            // All three paths end with a separator. Directory.Delete with recursive true removes
-            // the folder itself as well as its contents, so each folder is gone afterwards rather
-            // than emptied.
+            // All three paths end with a separator. ClearFolder deletes what each folder holds
+            // and keeps the folder itself.
             string Windows = Environment.GetFolderPath(Environment.SpecialFolder.Windows) + "\\Temp\\";
             // Path.GetTempPath returns the current user's temp folder, taken from TMP/TEMP.
             string WinTEMP = Path.GetTempPath();
@@ -1879,13 +1882,13 @@ namespace WinfixNEW
             {
                 console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + Windows));
                 console.SelectedIndex = console.Items.Count - 1;
-                Directory.Delete(Windows, true);
+                ClearFolder(Windows);
                 console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + Windows));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + Windows));
+                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + Windows));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             //2
@@ -1893,13 +1896,13 @@ namespace WinfixNEW
             {
                 console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + WinTEMP));
                 console.SelectedIndex = console.Items.Count - 1;
-                Directory.Delete(WinTEMP, true);
+                ClearFolder(WinTEMP);
                 console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + WinTEMP));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + WinTEMP));
+                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + WinTEMP));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             //3
@@ -1907,13 +1910,13 @@ namespace WinfixNEW
             {
                 console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + DiscordCache));
                 console.SelectedIndex = console.Items.Count - 1;
-                Directory.Delete(DiscordCache, true);
+                ClearFolder(DiscordCache);
                 console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + DiscordCache));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + DiscordCache));
+                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + DiscordCache));
                 console.SelectedIndex = console.Items.Count - 1;
             }
 
@@ -1987,9 +1990,9 @@ namespace WinfixNEW
                 System.Diagnostics.ProcessStartInfo myInfo = new System.Diagnostics.ProcessStartInfo();
                 myInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 myInfo.FileName = "cmd.exe";
-                // ipconfig takes an adapter name or a pattern. The unquoted names are split at
-                // spaces by ipconfig's own argument parsing.
-                myInfo.Arguments = "/C ipconfig /release Ethernet & ipconfig /release Ethernet 2 & ipconfig /release Ethernet Wi-Fi";
+                // ipconfig takes an adapter name or a pattern. A name with a space is quoted, as
+                // in the DNS steps above.
+                myInfo.Arguments = "/C ipconfig /release Ethernet & ipconfig /release \"Ethernet 2\" & ipconfig /release Wi-Fi";
                 myProc.StartInfo = myInfo;
                 myProc.Start();
                 // This step and the next two wait for cmd to exit, so they run strictly in
@@ -2035,7 +2038,7 @@ namespace WinfixNEW
                 System.Diagnostics.ProcessStartInfo myInfo = new System.Diagnostics.ProcessStartInfo();
                 myInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 myInfo.FileName = "cmd.exe";
-                myInfo.Arguments = "/C ipconfig /renew Ethernet & ipconfig /renew Ethernet 2 & ipconfig /renew Ethernet Wi-Fi";
+                myInfo.Arguments = "/C ipconfig /renew Ethernet & ipconfig /renew \"Ethernet 2\" & ipconfig /renew Wi-Fi";
                 myProc.StartInfo = myInfo;
                 myProc.Start();
                 myProc.WaitForExit();
@@ -2050,6 +2053,42 @@ namespace WinfixNEW
 
             opt_apply_button.Enabled = true;
             opt_apply_button.Text = "Apply";
+        }
+
+        /// <summary>
+        /// Empties a folder and keeps it. Each file and subfolder is deleted on its own, so one
+        /// that is in use or denied does not stop the rest; the last such failure is thrown once
+        /// all were tried. A folder that is not there has nothing to clear.
+        /// </summary>
+        private static void ClearFolder(string folder)
+        {
+            if (!Directory.Exists(folder))
+            {
+                return;
+            }
+            Exception failure = null;
+            foreach (string entry in Directory.GetFileSystemEntries(folder))
+            {
+                try
+                {
+                    if (Directory.Exists(entry))
+                    {
+                        Directory.Delete(entry, true);
+                    }
+                    else
+                    {
+                        File.Delete(entry);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            }
+            if (failure != null)
+            {
+                throw failure;
+            }
         }
 
         /// <summary>
@@ -2081,11 +2120,12 @@ namespace WinfixNEW
                 myInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 myInfo.FileName = "cmd.exe";
                 // cmd expands %random% to a number from 0 to 32767, so repeated runs usually make
-                // distinct backup names, for example hosts_old_12345. Start does not wait, so the
-                // copy runs alongside the download below.
+                // distinct backup names, for example hosts_old_12345. The copy is waited for, so
+                // the backup is done before the download below writes over the hosts file.
                 myInfo.Arguments = "/C copy \"C:\\Windows\\System32\\drivers\\etc\\hosts\" \"C:\\Windows\\System32\\drivers\\etc\\hosts_old_%random%\" & exit ";
                 myProc.StartInfo = myInfo;
                 myProc.Start();
+                myProc.WaitForExit();
                 console.Items.Add(new wfconsole(Color.PaleGreen, "Copying done!"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -2163,7 +2203,7 @@ namespace WinfixNEW
                 foreach (var Packages in packages_box.CheckedItems)
                 {
                     // The name is logged before removal is attempted. PowerShell errors are not
-                    // surfaced by Invoke here, so a failed removal still shows only this line.
+                    // thrown by Invoke, so a failed removal is told by HadErrors below.
                     console.Items.Add(new wfconsole(Color.PaleGreen, "Uninstalling: " + Packages));
                     console.SelectedIndex = console.Items.Count - 1;
                     using (PowerShell ps = PowerShell.Create())
@@ -2180,6 +2220,11 @@ namespace WinfixNEW
                             ps.AddCommand("Get-AppxPackage").AddParameter("Name", Packages.ToString()).AddCommand("Remove-AppxPackage");
                         }
                         ps.Invoke();
+                        if (ps.HadErrors)
+                        {
+                            console.Items.Add(new wfconsole(Color.Red, "Uninstalling failed: " + Packages));
+                            console.SelectedIndex = console.Items.Count - 1;
+                        }
                     }
                 }
             }
