@@ -115,7 +115,16 @@ namespace System.Management.Automation
                     case "remove-appxpackage":
                         foreach (Package package in pipe.ToList())
                         {
-                            package.Folders.ForEach(folder => Directory.Delete(folder, true));
+                            // A package that can't be removed is an error of its own, as in
+                            // PowerShell: the rest go on.
+                            try
+                            {
+                                package.Folders.ForEach(folder => Directory.Delete(folder, true));
+                            }
+                            catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
+                            {
+                                HadErrors = true;
+                            }
                         }
                         pipe = new object[0];
                         break;

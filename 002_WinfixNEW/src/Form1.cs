@@ -25,6 +25,7 @@ namespace WinfixNEW
                 System.Drawing.Drawing2D.GraphicsPath grPath = new System.Drawing.Drawing2D.GraphicsPath();
                 grPath.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
                 this.Region = new System.Drawing.Region(grPath);
+                grPath.Dispose();
                 base.OnPaint(e);
             }
         }
@@ -80,19 +81,21 @@ namespace WinfixNEW
 
         /// <summary>
         /// The console uses DrawMode.OwnerDrawFixed, so no text appears unless this handler draws
-        /// it. An entry that is not a MyListBoxItem is skipped and leaves a blank row.
+        /// it. An entry that is not a MyListBoxItem is skipped and leaves a blank row, and so is
+        /// index -1, which an empty list is drawn with.
         /// </summary>
         private void opt_console_DrawItem(object sender, DrawItemEventArgs e)
         {
-            MyListBoxItem item = console.Items[e.Index] as MyListBoxItem;
+            MyListBoxItem item = e.Index < 0 ? null : console.Items[e.Index] as MyListBoxItem;
             if (item != null)
-                e.Graphics.DrawString(
-                    item.Message,
-                    console.Font,
-                    new SolidBrush(item.ItemColor),
-                    e.Bounds.X,
-                    e.Bounds.Y
-                );
+                using (SolidBrush brush = new SolidBrush(item.ItemColor))
+                    e.Graphics.DrawString(
+                        item.Message,
+                        console.Font,
+                        brush,
+                        e.Bounds.X,
+                        e.Bounds.Y
+                    );
         }
 
         /// <summary>
@@ -128,7 +131,9 @@ namespace WinfixNEW
             this.adblock_button.BackColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.packages_button.BackColor = System.Drawing.Color.FromArgb(70, 70, 70);
             // The package list shown depends on the "Check all" box. When it is checked, packages
-            // for all users are listed; otherwise only those of the current user.
+            // for all users are listed; otherwise only those of the current user. The list is
+            // cleared first, so no entry appears twice.
+            packages_box.Items.Clear();
             using (PowerShell powershell = PowerShell.Create())
             {
                 if (check_all_packages.Checked == true)
@@ -208,130 +213,130 @@ namespace WinfixNEW
                     if (packages_box.Items[i].ToString().Contains(A))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(B))
+                    else if (packages_box.Items[i].ToString().Contains(B))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(C))
+                    else if (packages_box.Items[i].ToString().Contains(C))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(D))
+                    else if (packages_box.Items[i].ToString().Contains(D))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(E))
+                    else if (packages_box.Items[i].ToString().Contains(E))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(F))
+                    else if (packages_box.Items[i].ToString().Contains(F))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(G))
+                    else if (packages_box.Items[i].ToString().Contains(G))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(H))
+                    else if (packages_box.Items[i].ToString().Contains(H))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(I))
+                    else if (packages_box.Items[i].ToString().Contains(I))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(J))
+                    else if (packages_box.Items[i].ToString().Contains(J))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(K))
+                    else if (packages_box.Items[i].ToString().Contains(K))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(L))
+                    else if (packages_box.Items[i].ToString().Contains(L))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(M))
+                    else if (packages_box.Items[i].ToString().Contains(M))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(N))
+                    else if (packages_box.Items[i].ToString().Contains(N))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(O))
+                    else if (packages_box.Items[i].ToString().Contains(O))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(P))
+                    else if (packages_box.Items[i].ToString().Contains(P))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(Q))
+                    else if (packages_box.Items[i].ToString().Contains(Q))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(R))
+                    else if (packages_box.Items[i].ToString().Contains(R))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(S))
+                    else if (packages_box.Items[i].ToString().Contains(S))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(T))
+                    else if (packages_box.Items[i].ToString().Contains(T))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(U))
+                    else if (packages_box.Items[i].ToString().Contains(U))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(V))
+                    else if (packages_box.Items[i].ToString().Contains(V))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(W))
+                    else if (packages_box.Items[i].ToString().Contains(W))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(X))
+                    else if (packages_box.Items[i].ToString().Contains(X))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(Y))
+                    else if (packages_box.Items[i].ToString().Contains(Y))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(Z))
+                    else if (packages_box.Items[i].ToString().Contains(Z))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AA))
+                    else if (packages_box.Items[i].ToString().Contains(AA))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AB))
+                    else if (packages_box.Items[i].ToString().Contains(AB))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AC))
+                    else if (packages_box.Items[i].ToString().Contains(AC))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AD))
+                    else if (packages_box.Items[i].ToString().Contains(AD))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AE))
+                    else if (packages_box.Items[i].ToString().Contains(AE))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AF))
+                    else if (packages_box.Items[i].ToString().Contains(AF))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AG))
+                    else if (packages_box.Items[i].ToString().Contains(AG))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AH))
+                    else if (packages_box.Items[i].ToString().Contains(AH))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AI))
+                    else if (packages_box.Items[i].ToString().Contains(AI))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AJ))
+                    else if (packages_box.Items[i].ToString().Contains(AJ))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AK))
+                    else if (packages_box.Items[i].ToString().Contains(AK))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AL))
+                    else if (packages_box.Items[i].ToString().Contains(AL))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AM))
+                    else if (packages_box.Items[i].ToString().Contains(AM))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AN))
+                    else if (packages_box.Items[i].ToString().Contains(AN))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AO))
+                    else if (packages_box.Items[i].ToString().Contains(AO))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AP))
+                    else if (packages_box.Items[i].ToString().Contains(AP))
                         packages_box.Items.RemoveAt(i);
 
-                    if (packages_box.Items[i].ToString().Contains(AQ))
+                    else if (packages_box.Items[i].ToString().Contains(AQ))
                         packages_box.Items.RemoveAt(i);
                 }
             }
@@ -1706,44 +1711,79 @@ namespace WinfixNEW
             string Discord = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + @"\AppData\Roaming\discord\Cache\";
             try
             {
-                // The recursive delete removes the folder itself along with everything in it, not
-                // only its contents.
-                Directory.Delete(Temp, true);
+                // ClearFolder deletes everything in the folder and keeps the folder itself.
+                ClearFolder(Temp);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + Temp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + Temp)); console.SelectedIndex = console.Items.Count - 1;
+                console.Items.Add(new MyListBoxItem(Color.Red, "Clearing folder failed: " + Temp)); console.SelectedIndex = console.Items.Count - 1;
             }
 
 
 
             try
             {
-                Directory.Delete(LocalTemp, true);
+                ClearFolder(LocalTemp);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + LocalTemp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + LocalTemp)); console.SelectedIndex = console.Items.Count - 1;
+                console.Items.Add(new MyListBoxItem(Color.Red, "Clearing folder failed: " + LocalTemp)); console.SelectedIndex = console.Items.Count - 1;
             }
             
 
 
             try
             {
-                Directory.Delete(Discord, true);
+                ClearFolder(Discord);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + Discord)); console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Folder successfully cleared: " + Discord)); console.SelectedIndex = console.Items.Count - 1;
+                console.Items.Add(new MyListBoxItem(Color.Red, "Clearing folder failed: " + Discord)); console.SelectedIndex = console.Items.Count - 1;
             }
 
             opt_apply_button.Enabled = true;
             opt_apply_button.Text = "Apply";
+        }
+
+        /// <summary>
+        /// Empties a folder and keeps it. Each file and subfolder is deleted on its own, so one
+        /// that is in use or denied does not stop the rest; the last such failure is thrown once
+        /// all were tried. A folder that is not there has nothing to clear.
+        /// </summary>
+        private static void ClearFolder(string folder)
+        {
+            if (!Directory.Exists(folder))
+            {
+                return;
+            }
+            Exception failure = null;
+            foreach (string entry in Directory.GetFileSystemEntries(folder))
+            {
+                try
+                {
+                    if (Directory.Exists(entry))
+                    {
+                        Directory.Delete(entry, true);
+                    }
+                    else
+                    {
+                        System.IO.File.Delete(entry);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            }
+            if (failure != null)
+            {
+                throw failure;
+            }
         }
 
         /// <summary>
@@ -1773,9 +1813,10 @@ namespace WinfixNEW
                 // them.
                 ProcessStartInfo startInfo = new ProcessStartInfo();startInfo.WindowStyle = ProcessWindowStyle.Hidden;startInfo.FileName = "cmd.exe";startInfo.Arguments = "/C copy \"C:\\Windows\\System32\\drivers\\etc\\hosts\" \"C:\\Windows\\System32\\drivers\\etc\\hosts_old_%random%\" & exit ";
                 process.StartInfo = startInfo;
-                // Start returns as soon as cmd launches, and the copy is not awaited. The download
-                // below can begin before the backup has finished.
+                // The copy is waited for, so the backup is done before the download below writes
+                // over the hosts file.
                 process.Start();
+                process.WaitForExit();
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Copying done!"));console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
@@ -1869,7 +1910,12 @@ namespace WinfixNEW
                         {
                         	powershell.AddCommand("Get-AppxPackage").AddParameter("Name", item).AddCommand("Remove-AppxPackage");
                         }
-                        powershell.Invoke(); bool _ = powershell.HadErrors;
+                        powershell.Invoke();
+                        if (powershell.HadErrors)
+                        {
+                            console.Items.Add(new MyListBoxItem(Color.Red, "Uninstalling failed: " + item));
+                            console.SelectedIndex = console.Items.Count - 1;
+                        }
                     }
                 }
             }
@@ -1952,133 +1998,133 @@ namespace WinfixNEW
                 if (packages_box.Items[i].ToString().Contains(A))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(B))
+                else if (packages_box.Items[i].ToString().Contains(B))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(C))
+                else if (packages_box.Items[i].ToString().Contains(C))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(D))
+                else if (packages_box.Items[i].ToString().Contains(D))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(E))
+                else if (packages_box.Items[i].ToString().Contains(E))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(F))
+                else if (packages_box.Items[i].ToString().Contains(F))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(G))
+                else if (packages_box.Items[i].ToString().Contains(G))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(H))
+                else if (packages_box.Items[i].ToString().Contains(H))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(I))
+                else if (packages_box.Items[i].ToString().Contains(I))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(J))
+                else if (packages_box.Items[i].ToString().Contains(J))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(K))
+                else if (packages_box.Items[i].ToString().Contains(K))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(L))
+                else if (packages_box.Items[i].ToString().Contains(L))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(M))
+                else if (packages_box.Items[i].ToString().Contains(M))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(N))
+                else if (packages_box.Items[i].ToString().Contains(N))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(O))
+                else if (packages_box.Items[i].ToString().Contains(O))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(P))
+                else if (packages_box.Items[i].ToString().Contains(P))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(Q))
+                else if (packages_box.Items[i].ToString().Contains(Q))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(R))
+                else if (packages_box.Items[i].ToString().Contains(R))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(S))
+                else if (packages_box.Items[i].ToString().Contains(S))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(T))
+                else if (packages_box.Items[i].ToString().Contains(T))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(U))
+                else if (packages_box.Items[i].ToString().Contains(U))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(V))
+                else if (packages_box.Items[i].ToString().Contains(V))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(W))
+                else if (packages_box.Items[i].ToString().Contains(W))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(X))
+                else if (packages_box.Items[i].ToString().Contains(X))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(Y))
+                else if (packages_box.Items[i].ToString().Contains(Y))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(Z))
+                else if (packages_box.Items[i].ToString().Contains(Z))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AA))
+                else if (packages_box.Items[i].ToString().Contains(AA))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AB))
+                else if (packages_box.Items[i].ToString().Contains(AB))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AC))
+                else if (packages_box.Items[i].ToString().Contains(AC))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AD))
+                else if (packages_box.Items[i].ToString().Contains(AD))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AE))
+                else if (packages_box.Items[i].ToString().Contains(AE))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AF))
+                else if (packages_box.Items[i].ToString().Contains(AF))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AG))
+                else if (packages_box.Items[i].ToString().Contains(AG))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AH))
+                else if (packages_box.Items[i].ToString().Contains(AH))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AI))
+                else if (packages_box.Items[i].ToString().Contains(AI))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AJ))
+                else if (packages_box.Items[i].ToString().Contains(AJ))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AK))
+                else if (packages_box.Items[i].ToString().Contains(AK))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AL))
+                else if (packages_box.Items[i].ToString().Contains(AL))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AM))
+                else if (packages_box.Items[i].ToString().Contains(AM))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AN))
+                else if (packages_box.Items[i].ToString().Contains(AN))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AO))
+                else if (packages_box.Items[i].ToString().Contains(AO))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AP))
+                else if (packages_box.Items[i].ToString().Contains(AP))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AQ))
+                else if (packages_box.Items[i].ToString().Contains(AQ))
                     packages_box.Items.RemoveAt(i);
 
-                if (packages_box.Items[i].ToString().Contains(AR))
+                else if (packages_box.Items[i].ToString().Contains(AR))
                     packages_box.Items.RemoveAt(i);
             }
             

@@ -33,6 +33,7 @@ namespace WinfixNEW
                 GraphicsPath grPath = new GraphicsPath();
                 grPath.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
                 this.Region = new System.Drawing.Region(grPath);
+                grPath.Dispose();
                 base.OnPaint(e);
             }
         }
@@ -82,10 +83,13 @@ namespace WinfixNEW
 
         private void opt_console_DrawItem(object sender, DrawItemEventArgs e)
         {
-            var item = console.Items[e.Index] as MyListBoxItem;
+            var item = e.Index < 0 ? null : console.Items[e.Index] as MyListBoxItem;
             if (item != null)
             {
-                e.Graphics.DrawString(item.Message, console.Font, new SolidBrush(item.ItemColor), e.Bounds.X, e.Bounds.Y);
+                using (var brush = new SolidBrush(item.ItemColor))
+                {
+                    e.Graphics.DrawString(item.Message, console.Font, brush, e.Bounds.X, e.Bounds.Y);
+                }
             }
         }
 
@@ -149,6 +153,7 @@ namespace WinfixNEW
 
             packages_button.BackColor = Color.FromArgb(70, 70, 70);
 
+            packages_box.Items.Clear();
             using (PowerShell PowerShellInstance1111 = PowerShell.Create())
             {
                 if (check_all_packages.Checked)
@@ -228,211 +233,211 @@ namespace WinfixNEW
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore2))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore2))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore3))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore3))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore4))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore4))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore5))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore5))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore6))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore6))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore7))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore7))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore8))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore8))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore9))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore9))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore10))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore10))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore11))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore11))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore12))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore12))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore13))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore13))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore14))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore14))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore15))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore15))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore16))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore16))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore17))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore17))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore18))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore18))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore19))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore19))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore20))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore20))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore21))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore21))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore22))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore22))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore23))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore23))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore24))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore24))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore25))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore25))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore26))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore26))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore27))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore27))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore28))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore28))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore29))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore29))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore30))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore30))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore31))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore31))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore32))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore32))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore33))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore33))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore34))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore34))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore35))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore35))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore36))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore36))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore37))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore37))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore38))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore38))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore39))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore39))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore40))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore40))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore41))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore41))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore42))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore42))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
-                    if (packages_box.Items[i].ToString().Contains(Ignore43))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore43))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
@@ -1913,6 +1918,7 @@ namespace WinfixNEW
                 startInfo.Arguments = "/C copy \"C:\\Windows\\System32\\drivers\\etc\\hosts\" \"C:\\Windows\\System32\\drivers\\etc\\hosts_old_%random%\" & exit ";
                 backup.StartInfo = startInfo;
                 backup.Start();
+                backup.WaitForExit();
 
                 console.Items.Add(new MyListBoxItem(Color.LightGray, "Copying done!"));
                 console.SelectedIndex = console.Items.Count - 1;
@@ -2005,6 +2011,11 @@ namespace WinfixNEW
                         }
 
                         PowerShellInstance12.Invoke();
+                        if (PowerShellInstance12.HadErrors)
+                        {
+                            console.Items.Add(new MyListBoxItem(Color.Red, "Uninstalling failed: " + uninstall));
+                            console.SelectedIndex = console.Items.Count - 1;
+                        }
 
                     }
                 }
@@ -2096,214 +2107,214 @@ namespace WinfixNEW
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore2))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore2))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore3))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore3))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore4))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore4))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore5))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore5))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore6))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore6))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore7))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore7))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore8))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore8))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore9))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore9))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore10))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore10))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore11))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore11))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore12))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore12))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore13))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore13))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore14))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore14))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore15))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore15))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore16))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore16))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore17))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore17))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore18))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore18))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore19))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore19))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore20))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore20))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore21))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore21))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore22))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore22))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore23))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore23))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore24))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore24))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore25))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore25))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore26))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore26))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore27))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore27))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore28))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore28))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore29))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore29))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore30))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore30))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
-                    if (packages_box.Items[i].ToString().Contains(Ignore31))
-                    {
-                        packages_box.Items.RemoveAt(i);
-                    }
-
-                    if (packages_box.Items[i].ToString().Contains(Ignore32))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore31))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore33))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore32))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore34))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore33))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore35))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore34))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore36))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore35))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore37))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore36))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore38))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore37))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore39))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore38))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore40))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore39))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore41))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore40))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
 
-                    if (packages_box.Items[i].ToString().Contains(Ignore42))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore41))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
-                    if (packages_box.Items[i].ToString().Contains(Ignore43))
+
+                    else if (packages_box.Items[i].ToString().Contains(Ignore42))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
-                    if (packages_box.Items[i].ToString().Contains(Ignore44))
+                    else if (packages_box.Items[i].ToString().Contains(Ignore43))
+                    {
+                        packages_box.Items.RemoveAt(i);
+                    }
+                    else if (packages_box.Items[i].ToString().Contains(Ignore44))
                     {
                         packages_box.Items.RemoveAt(i);
                     }
