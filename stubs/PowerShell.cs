@@ -1,5 +1,5 @@
 // Stand-in for System.Management.Automation (Windows PowerShell and its app-package commands),
-// which Linux lacks: only the members the part folders call. It runs the pipelines they build,
+// which Linux lacks: only the members the three versions call. It runs the pipelines they build,
 // by text or by AddCommand: Get-AppxPackage [-AllUsers] [-Name N], Remove-AppxPackage,
 // Select Name and Out-String -Stream. A package installed for a user is the folder
 // C:\Users\<user>\AppData\Local\Packages\<Name> of the stand-in Windows.

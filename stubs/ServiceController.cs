@@ -1,5 +1,5 @@
 // Stand-in for System.ServiceProcess (the Service Control Manager), which Linux lacks: only the
-// members the part folders call. An installed service is the file
+// members the three versions call. An installed service is the file
 // C:\Windows\System32\services\<name> of the stand-in Windows, holding its status word.
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Win32.TaskScheduler (the Task Scheduler), which Linux lacks: only the
-// members the part folders call. A task is the file C:\Windows\System32\Tasks\<path> of the
+// members the three versions call. A task is the file C:\Windows\System32\Tasks\<path> of the
 // stand-in Windows, where Windows keeps them.
 using System;
 using System.IO;

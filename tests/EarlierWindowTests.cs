@@ -1,5 +1,5 @@
-extern alias WinfixNEW002;
-extern alias WinfixNEW003;
+extern alias WinfixNEW203;
+extern alias WinfixNEW200;
 
 using System.IO;
 using System.Linq;
@@ -9,8 +9,8 @@ using Xunit;
 namespace WinfixNEW.Tests
 {
     /// <summary>
-    /// The earlier versions of the main window (002_WinfixNEW, 003_WinfixNEW): their package list
-    /// and their console.
+    /// The earlier versions of the main window (WinfixNEW-2.0.3, WinfixNEW-2.0.0): their package
+    /// list and their console.
     /// </summary>
     public abstract class EarlierWindowTests<TWindow> : WindowTest<TWindow> where TWindow : Form, new()
     {
@@ -59,11 +59,11 @@ namespace WinfixNEW.Tests
         }
     }
 
-    public class Window002Tests : EarlierWindowTests<WinfixNEW002::WinfixNEW.Form1>
+    public class Window203Tests : EarlierWindowTests<WinfixNEW203::WinfixNEW.Form1>
     {
     }
 
-    public class Window003Tests : EarlierWindowTests<WinfixNEW003::WinfixNEW.Form1>
+    public class Window200Tests : EarlierWindowTests<WinfixNEW200::WinfixNEW.Form1>
     {
     }
 }
