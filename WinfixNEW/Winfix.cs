@@ -537,12 +537,12 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
 
             StartTrackDocs.Close();
-            RegistryKey CEIP = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting");
-            CEIP.SetValue("Disabled", "1", RegistryValueKind.DWord);
+            RegistryKey UserErrorReport = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting");
+            UserErrorReport.SetValue("Disabled", "1", RegistryValueKind.DWord);
             console.Items.Add(new wfconsole(Color.PaleGreen, "Adding key: HKCU\\SOFTWARE\\Microsoft\\Windows\\Windows Error Reporting Disabled 1"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            CEIP.Close();
+            UserErrorReport.Close();
             RegistryKey AcceptedPrivacyPolicy = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Personalization\Settings");
             AcceptedPrivacyPolicy.SetValue("AcceptedPrivacyPolicy", "0", RegistryValueKind.DWord);
             console.Items.Add(new wfconsole(Color.PaleGreen, "Adding key: HKCU\\SOFTWARE\\Microsoft\\Personalization\\Settings AcceptedPrivacyPolicy 0"));
@@ -781,12 +781,12 @@ namespace WinfixNEW
             Mode.Close();
             // Writes the same value as the block just above. The result is unchanged by the
             // repeat.
-            RegistryKey NetTrace = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
-            NetTrace.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
+            RegistryKey DownloadMode = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
+            DownloadMode.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
             console.Items.Add(new wfconsole(Color.PaleGreen, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\DeliveryOptimization\\Config DownloadMode 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            NetTrace.Close();
+            DownloadMode.Close();
             // Start = 4 is the Disabled start type for a service. The service stays off across
             // reboots, while the stop calls further down end the running instance now.
             RegistryKey DiagTrack = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\DiagTrack");
@@ -813,12 +813,12 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
 
             MediaSync.Close();
-            RegistryKey Registry2 = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\RemoteRegistry");
-            Registry2.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey RemoteRegistry = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\RemoteRegistry");
+            RemoteRegistry.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new wfconsole(Color.PaleGreen, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\RemoteRegistry Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            Registry2.Close();
+            RemoteRegistry.Close();
             RegistryKey SysMain = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\SysMain");
             SysMain.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new wfconsole(Color.PaleGreen, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\SysMain Start 4"));
@@ -1871,38 +1871,38 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             // All three paths end with a separator. ClearFolder deletes what each folder holds
             // and keeps the folder itself.
-            string Windows = Environment.GetFolderPath(Environment.SpecialFolder.Windows) + "\\Temp\\";
+            string Temp = Environment.GetFolderPath(Environment.SpecialFolder.Windows) + "\\Temp\\";
             // Path.GetTempPath returns the current user's temp folder, taken from TMP/TEMP.
-            string WinTEMP = Path.GetTempPath();
+            string LocalTemp = Path.GetTempPath();
             string DiscordCache = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\AppData\\Roaming\\discord\\Cache\\";
 
             //Clearing Temp Folders
             //1
             try
             {
-                console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + Windows));
+                console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + Temp));
                 console.SelectedIndex = console.Items.Count - 1;
-                ClearFolder(Windows);
-                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + Windows));
+                ClearFolder(Temp);
+                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + Temp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + Windows));
+                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + Temp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             //2
             try
             {
-                console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + WinTEMP));
+                console.Items.Add(new wfconsole(Color.LightGray, "Clearing folder: " + LocalTemp));
                 console.SelectedIndex = console.Items.Count - 1;
-                ClearFolder(WinTEMP);
-                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + WinTEMP));
+                ClearFolder(LocalTemp);
+                console.Items.Add(new wfconsole(Color.PaleGreen, "Folder successfully cleared: " + LocalTemp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             catch (Exception)
             {
-                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + WinTEMP));
+                console.Items.Add(new wfconsole(Color.Red, "Clearing folder failed: " + LocalTemp));
                 console.SelectedIndex = console.Items.Count - 1;
             }
             //3
@@ -2200,11 +2200,11 @@ namespace WinfixNEW
             // With nothing ticked, the removal step is skipped and only the list is refreshed.
             if (packages_box.CheckedItems.Count > 0)
             {
-                foreach (var Packages in packages_box.CheckedItems)
+                foreach (var package in packages_box.CheckedItems)
                 {
                     // The name is logged before removal is attempted. PowerShell errors are not
                     // thrown by Invoke, so a failed removal is told by HadErrors below.
-                    console.Items.Add(new wfconsole(Color.PaleGreen, "Uninstalling: " + Packages));
+                    console.Items.Add(new wfconsole(Color.PaleGreen, "Uninstalling: " + package));
                     console.SelectedIndex = console.Items.Count - 1;
                     using (PowerShell ps = PowerShell.Create())
                     {
@@ -2213,16 +2213,16 @@ namespace WinfixNEW
                             // "AllUsers" is added as a switch parameter. Get-AppxPackage output is
                             // piped into Remove-AppxPackage, so every package matching the name is
                             // removed.
-                            ps.AddCommand("Get-AppxPackage").AddParameter("AllUsers").AddParameter("Name", Packages.ToString()).AddCommand("Remove-AppxPackage");
+                            ps.AddCommand("Get-AppxPackage").AddParameter("AllUsers").AddParameter("Name", package.ToString()).AddCommand("Remove-AppxPackage");
                         }
                         else
                         {
-                            ps.AddCommand("Get-AppxPackage").AddParameter("Name", Packages.ToString()).AddCommand("Remove-AppxPackage");
+                            ps.AddCommand("Get-AppxPackage").AddParameter("Name", package.ToString()).AddCommand("Remove-AppxPackage");
                         }
                         ps.Invoke();
                         if (ps.HadErrors)
                         {
-                            console.Items.Add(new wfconsole(Color.Red, "Uninstalling failed: " + Packages));
+                            console.Items.Add(new wfconsole(Color.Red, "Uninstalling failed: " + package));
                             console.SelectedIndex = console.Items.Count - 1;
                         }
                     }
