@@ -154,28 +154,28 @@ namespace WinfixNEW
             packages_button.BackColor = Color.FromArgb(70, 70, 70);
 
             packages_box.Items.Clear();
-            using (PowerShell PowerShellInstance1111 = PowerShell.Create())
+            using (PowerShell PowerShellInstance = PowerShell.Create())
             {
                 if (check_all_packages.Checked)
                 {
-                    PowerShellInstance1111.AddScript("Get-AppxPackage -AllUsers | Select Name | Out-String -Stream");
+                    PowerShellInstance.AddScript("Get-AppxPackage -AllUsers | Select Name | Out-String -Stream");
                 }
                 else
                 {
-                    PowerShellInstance1111.AddScript("Get-AppxPackage | Select Name | Out-String -Stream");
+                    PowerShellInstance.AddScript("Get-AppxPackage | Select Name | Out-String -Stream");
                 }
 
-                string currentJob1 = string.Empty;
+                string appname = string.Empty;
 
-                foreach (PSObject resultObject1 in PowerShellInstance1111.Invoke())
+                foreach (PSObject result in PowerShellInstance.Invoke())
                 {
-                    currentJob1 = resultObject1.ToString().Trim();
+                    appname = result.ToString().Trim();
 
-                    if (!String.IsNullOrEmpty(currentJob1))
+                    if (!String.IsNullOrEmpty(appname))
                     {
-                        if (currentJob1.Contains("---") == false && currentJob1 != "Name")
+                        if (appname.Contains("---") == false && appname != "Name")
                         {
-                            packages_box.Items.Add(currentJob1);
+                            packages_box.Items.Add(appname);
                         }
                     }
 
@@ -538,17 +538,17 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             GameDVR.Close();
 
-            RegistryKey buildfilt = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\BackgroundAccessApplications");
-            buildfilt.SetValue("GlobalUserDisabled", "1", RegistryValueKind.DWord);
+            RegistryKey BackgroundAccess = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\BackgroundAccessApplications");
+            BackgroundAccess.SetValue("GlobalUserDisabled", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\Software\\Microsoft\\Windows\\CurrentVersion\\BackgroundAccessApplications GlobalUserDisabled 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            buildfilt.Close();
+            BackgroundAccess.Close();
 
-            RegistryKey notification = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop");
-            notification.SetValue("JPEGImportQuality", "100", RegistryValueKind.DWord);
+            RegistryKey Wallpaper = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop");
+            Wallpaper.SetValue("JPEGImportQuality", "100", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\Control Panel\\Desktop JPEGImportQuality 100"));
             console.SelectedIndex = console.Items.Count - 1;
-            notification.Close();
+            Wallpaper.Close();
 
             RegistryKey Startdocs = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Advanced");
             Startdocs.SetValue("Start_TrackDocs", "0", RegistryValueKind.DWord);
@@ -562,11 +562,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             reporting.Close();
 
-            RegistryKey Spotlight = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Personalization\Settings");
-            Spotlight.SetValue("AcceptedPrivacyPolicy", "0", RegistryValueKind.DWord);
+            RegistryKey AcceptedPrivacyPolicy = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Personalization\Settings");
+            AcceptedPrivacyPolicy.SetValue("AcceptedPrivacyPolicy", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\SOFTWARE\\Microsoft\\Personalization\\Settings AcceptedPrivacyPolicy 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            Spotlight.Close();
+            AcceptedPrivacyPolicy.Close();
 
             RegistryKey HarvestContacts = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\InputPersonalization\TrainedDataStore");
             HarvestContacts.SetValue("HarvestContacts", "0", RegistryValueKind.DWord);
@@ -574,21 +574,21 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             HarvestContacts.Close();
 
-            RegistryKey HarvestContacts1 = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\InputPersonalization");
-            HarvestContacts1.SetValue("RestrictImplicitTextCollection", "0", RegistryValueKind.DWord);
+            RegistryKey InputPersonalization = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\InputPersonalization");
+            InputPersonalization.SetValue("RestrictImplicitTextCollection", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\SOFTWARE\\Microsoft\\InputPersonalization RestrictImplicitTextCollection 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            HarvestContacts1.SetValue("RestrictImplicitInkCollection", "66", RegistryValueKind.DWord);
+            InputPersonalization.SetValue("RestrictImplicitInkCollection", "66", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\SOFTWARE\\Microsoft\\InputPersonalization RestrictImplicitInkCollection 66"));
             console.SelectedIndex = console.Items.Count - 1;
-            HarvestContacts1.Close();
+            InputPersonalization.Close();
 
-            RegistryKey HarvestContacts2 = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Classes\Local Settings\Software\Microsoft\Windows\CurrentVersion\AppContainer\Storage\microsoft.microsoftedge_8wekyb3d8bbwe\MicrosoftEdge\Main");
-            HarvestContacts2.SetValue("DoNotTrack", "1", RegistryValueKind.DWord);
+            RegistryKey DoNotTrack = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Classes\Local Settings\Software\Microsoft\Windows\CurrentVersion\AppContainer\Storage\microsoft.microsoftedge_8wekyb3d8bbwe\MicrosoftEdge\Main");
+            DoNotTrack.SetValue("DoNotTrack", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKCU\\SOFTWARE\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\CurrentVersion\\AppContainer\\...\\MicrosoftEdge\\Main DoNotTrack 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            HarvestContacts2.Close();
+            DoNotTrack.Close();
 
             RegistryKey GamePriority = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows NT\CurrentVersion\Multimedia\SystemProfile\Tasks\Games");
             GamePriority.SetValue("Priority", "6", RegistryValueKind.DWord);
@@ -630,11 +630,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             wifi1.Close();
 
-            RegistryKey PrivacySettings = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\WindowsUpdate\UX\Settings");
-            PrivacySettings.SetValue("UxOption", "1", RegistryValueKind.DWord);
+            RegistryKey UxOption = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\WindowsUpdate\UX\Settings");
+            UxOption.SetValue("UxOption", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Microsoft\\WindowsUpdate\\UX\\Settings UxOption 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            PrivacySettings.Close();
+            UxOption.Close();
 
             RegistryKey CloudContent = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\CloudContent");
             CloudContent.SetValue("DisableWindowsConsumerFeatures", "1", RegistryValueKind.DWord);
@@ -662,11 +662,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             searchweb.Close();
 
-            RegistryKey WERA = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\Windows Error Reporting");
-            WERA.SetValue("DontSendAdditionalData", "1", RegistryValueKind.DWord);
+            RegistryKey DontSendAdditionalData = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\Windows Error Reporting");
+            DontSendAdditionalData.SetValue("DontSendAdditionalData", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\Windows Error Reporting DontSendAdditionalData 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            WERA.Close();
+            DontSendAdditionalData.Close();
 
             RegistryKey ESD = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\EnhancedStorageDevices");
             ESD.SetValue("TCGSecurityActivationDisabled", "0", RegistryValueKind.DWord);
@@ -738,31 +738,31 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             Pnp.Close();
 
-            RegistryKey Pnp11 = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\System");
-            Pnp11.SetValue("UploadUserActivities", "0", RegistryValueKind.DWord);
+            RegistryKey ActivityFeed = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\System");
+            ActivityFeed.SetValue("UploadUserActivities", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\System UploadUserActivities 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            Pnp11.SetValue("PublishUserActivities", "0", RegistryValueKind.DWord);
+            ActivityFeed.SetValue("PublishUserActivities", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\System PublishUserActivities 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            Pnp11.SetValue("EnableActivityFeed", "0", RegistryValueKind.DWord);
+            ActivityFeed.SetValue("EnableActivityFeed", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\System EnableActivityFeed 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            Pnp11.Close();
+            ActivityFeed.Close();
 
-            RegistryKey WFA = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting");
-            WFA.SetValue("Disabled", "1", RegistryValueKind.DWord);
+            RegistryKey WindowsErrorReporting = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting");
+            WindowsErrorReporting.SetValue("Disabled", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Microsoft\\Windows\\Windows Error Reporting Disabled 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            WFA.Close();
+            WindowsErrorReporting.Close();
 
-            RegistryKey SmartScreen = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows Defender\Spynet");
-            SmartScreen.SetValue("SubmitSamplesConsent", "0", RegistryValueKind.DWord);
+            RegistryKey Spynet = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows Defender\Spynet");
+            Spynet.SetValue("SubmitSamplesConsent", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Microsoft\\Windows Defender\\Spynet SubmitSamplesConsent 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            SmartScreen.Close();
+            Spynet.Close();
 
             RegistryKey DODM = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
             DODM.SetValue("DODownloadMode", "0", RegistryValueKind.DWord);
@@ -770,11 +770,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             DODM.Close();
 
-            RegistryKey Lockdown = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Microsoft\WindowsStore");
-            Lockdown.SetValue("AutoDownload", "2", RegistryValueKind.DWord);
+            RegistryKey WindowsStore = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Microsoft\WindowsStore");
+            WindowsStore.SetValue("AutoDownload", "2", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Policies\\Microsoft\\WindowsStore 2"));
             console.SelectedIndex = console.Items.Count - 1;
-            Lockdown.Close();
+            WindowsStore.Close();
 
             RegistryKey AITENABLE = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Microsoft\Windows\AppCompat");
             AITENABLE.SetValue("AITEnable", "0", RegistryValueKind.DWord);
@@ -788,41 +788,41 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             CEIPENABLE.Close();
 
-            RegistryKey batsync = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Microsoft\Windows\SettingSync");
-            batsync.SetValue("DisableSettingSync", "2", RegistryValueKind.DWord);
+            RegistryKey DisableSettingSync = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Microsoft\Windows\SettingSync");
+            DisableSettingSync.SetValue("DisableSettingSync", "2", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Policies\\Microsoft\\Windows\\SettingSync DisableSettingSync 2"));
             console.SelectedIndex = console.Items.Count - 1;
-            batsync.Close();
+            DisableSettingSync.Close();
 
-            RegistryKey backup = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
-            backup.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
+            RegistryKey DownloadMode = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
+            DownloadMode.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\DeliveryOptimization\\Config DownloadMode 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            backup.Close();
+            DownloadMode.Close();
 
-            RegistryKey hippie = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
-            hippie.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
+            RegistryKey DownloadMode1 = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DeliveryOptimization\Config");
+            DownloadMode1.SetValue("DownloadMode", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\DeliveryOptimization\\Config DownloadMode 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            hippie.Close();
+            DownloadMode1.Close();
 
-            RegistryKey onbird = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\DiagTrack");
-            onbird.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey DiagTrack = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\DiagTrack");
+            DiagTrack.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\DiagTrack Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
-            onbird.Close();
+            DiagTrack.Close();
 
-            RegistryKey onbird3 = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\diagnosticshub.standardcollector.service");
-            onbird3.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey diagnosticshub = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\diagnosticshub.standardcollector.service");
+            diagnosticshub.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\diagnosticshub.standardcollector.service Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
-            onbird3.Close();
+            diagnosticshub.Close();
 
-            RegistryKey onbird4 = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\dmwappushservice");
-            onbird4.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey dmwappushservice = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\dmwappushservice");
+            dmwappushservice.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\dmwappushservice Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
-            onbird4.Close();
+            dmwappushservice.Close();
 
             RegistryKey WMPNetworkSvc = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\WMPNetworkSvc");
             WMPNetworkSvc.SetValue("Start", "4", RegistryValueKind.DWord);
@@ -878,11 +878,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             remote.Close();
 
-            RegistryKey NcdAutoSetup = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\NetTcpPortSharing");
-            NcdAutoSetup.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey NetTcpPortSharing = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\NetTcpPortSharing");
+            NetTcpPortSharing.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\NetTcpPortSharing Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
-            NcdAutoSetup.Close();
+            NetTcpPortSharing.Close();
 
             RegistryKey icsservice2 = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\SharedAccess");
             icsservice2.SetValue("Start", "4", RegistryValueKind.DWord);
@@ -896,11 +896,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             NvTelemetryContainer.Close();
 
-            RegistryKey NetFxRepair = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\ndur");
-            NetFxRepair.SetValue("Start", "4", RegistryValueKind.DWord);
+            RegistryKey ndur = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\ndur");
+            ndur.SetValue("Start", "4", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SYSTEM\\CurrentControlSet\\Services\\ndur Start 4"));
             console.SelectedIndex = console.Items.Count - 1;
-            NetFxRepair.Close();
+            ndur.Close();
 
             RegistryKey AppCompat1 = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\AppCompat");
             AppCompat1.SetValue("DisableUAR", "1", RegistryValueKind.DWord);
@@ -908,11 +908,11 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             AppCompat1.Close();
 
-            RegistryKey xd = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\AppCompat");
-            xd.SetValue("DisablePCA", "1", RegistryValueKind.DWord);
+            RegistryKey DisablePCA = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\AppCompat");
+            DisablePCA.SetValue("DisablePCA", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\AppCompat DisablePCA 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            xd.Close();
+            DisablePCA.Close();
 
             RegistryKey AppCompat2 = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\AppCompat");
             AppCompat2.SetValue("DisableInventory", "1", RegistryValueKind.DWord);
@@ -920,35 +920,35 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             AppCompat2.Close();
 
-            RegistryKey cloudos = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\CloudContent");
-            cloudos.SetValue("DisableSoftLanding", "1", RegistryValueKind.DWord);
+            RegistryKey SoftLanding = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\CloudContent");
+            SoftLanding.SetValue("DisableSoftLanding", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\CloudContent DisableSoftLanding 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            cloudos.Close();
+            SoftLanding.Close();
 
-            RegistryKey builddesk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\CloudContent");
-            builddesk.SetValue("DisableWindowsSpotlightFeatures", "1", RegistryValueKind.DWord);
+            RegistryKey WindowsSpotlight = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\CloudContent");
+            WindowsSpotlight.SetValue("DisableWindowsSpotlightFeatures", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\CloudContent DisableWindowsSpotlightFeatures 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            builddesk.Close();
+            WindowsSpotlight.Close();
 
-            RegistryKey buildfeed = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\DataCollection");
-            buildfeed.SetValue("DoNotShowFeedbackNotifications", "1", RegistryValueKind.DWord);
+            RegistryKey FeedbackNotifications = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows\DataCollection");
+            FeedbackNotifications.SetValue("DoNotShowFeedbackNotifications", "1", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows\\DataCollection DoNotShowFeedbackNotifications 1"));
             console.SelectedIndex = console.Items.Count - 1;
-            buildfeed.Close();
+            FeedbackNotifications.Close();
 
-            RegistryKey buildbc = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows");
-            buildbc.SetValue("EnableCdp", "0", RegistryValueKind.DWord);
+            RegistryKey EnableCdp = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Policies\Microsoft\Windows");
+            EnableCdp.SetValue("EnableCdp", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\SOFTWARE\\Policies\\Microsoft\\Windows EnableCdp 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            buildbc.Close();
+            EnableCdp.Close();
 
-            RegistryKey WEA = Registry.CurrentUser.CreateSubKey(@"Control Panel\International\User Profile");
-            WEA.SetValue("HttpAcceptLanguageOptOut", "0", RegistryValueKind.DWord);
+            RegistryKey HttpAcceptLanguage = Registry.CurrentUser.CreateSubKey(@"Control Panel\International\User Profile");
+            HttpAcceptLanguage.SetValue("HttpAcceptLanguageOptOut", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Control Panel\\International\\User Profile HttpAcceptLanguageOptOut 0"));
             console.SelectedIndex = console.Items.Count - 1;
-            WEA.Close();
+            HttpAcceptLanguage.Close();
 
             RegistryKey Start_TrackProgs = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Advanced");
             Start_TrackProgs.SetValue("Start_TrackProgs", "0", RegistryValueKind.DWord);
@@ -956,21 +956,21 @@ namespace WinfixNEW
             console.SelectedIndex = console.Items.Count - 1;
             Start_TrackProgs.Close();
 
-            RegistryKey SoftLanding = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\ContentDeliveryManager");
+            RegistryKey SubscribedContent = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\ContentDeliveryManager");
 
-            SoftLanding.SetValue("SubscribedContent-338393Enabled", "0", RegistryValueKind.DWord);
+            SubscribedContent.SetValue("SubscribedContent-338393Enabled", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\ContentDeliveryManager SubscribedContent-338393Enabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            SoftLanding.SetValue("SubscribedContent-353694Enabled", "0", RegistryValueKind.DWord);
+            SubscribedContent.SetValue("SubscribedContent-353694Enabled", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\ContentDeliveryManager SubscribedContent-353694Enabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            SoftLanding.SetValue("SubscribedContent-353696Enabled", "0", RegistryValueKind.DWord);
+            SubscribedContent.SetValue("SubscribedContent-353696Enabled", "0", RegistryValueKind.DWord);
             console.Items.Add(new MyListBoxItem(Color.LightGray, "Adding key: HKLM\\Software\\Microsoft\\Windows\\CurrentVersion\\ContentDeliveryManager SubscribedContent-353696Enabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
-            SoftLanding.Close();
+            SubscribedContent.Close();
 
             RegistryKey PreInstalledAppsEnabled = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\ContentDeliveryManager");
             PreInstalledAppsEnabled.SetValue("PreInstalledAppsEnabled", "0", RegistryValueKind.DWord);
@@ -1428,8 +1428,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts3 = new TaskService())
-                    ts3.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\Microsoft Compatibility Appraiser", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\Microsoft Compatibility Appraiser", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Application Experience\Microsoft Compatibility Appraiser"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1442,8 +1442,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts4 = new TaskService())
-                    ts4.RootFolder.DeleteTask(@"Microsoft\Windows\AppID\SmartScreenSpecific", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\AppID\SmartScreenSpecific", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\AppID\SmartScreenSpecific"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1456,8 +1456,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts5 = new TaskService())
-                    ts5.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\ProgramDataUpdater", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\ProgramDataUpdater", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Application Experience\ProgramDataUpdater"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1470,8 +1470,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts6 = new TaskService())
-                    ts6.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\StartupAppTask", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\StartupAppTask", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Application Experience\StartupAppTask"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1484,8 +1484,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Consolidator", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Consolidator", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\Consolidator"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1497,8 +1497,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Consolidator", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Consolidator", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\Consolidator"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1510,8 +1510,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\UsbCeip", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\UsbCeip", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\UsbCeip"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1523,8 +1523,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\Autochk\Proxy", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Autochk\Proxy", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Autochk\Proxy"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1536,8 +1536,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts8 = new TaskService())
-                    ts8.RootFolder.DeleteTask(@"Microsoft\Windows\CloudExperienceHost\CreateObjectTask", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\CloudExperienceHost\CreateObjectTask", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\CloudExperienceHost\CreateObjectTask"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1549,8 +1549,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts9 = new TaskService())
-                    ts9.RootFolder.DeleteTask(@"Microsoft\Windows\DiskDiagnostic\Microsoft-Windows-DiskDiagnosticDataCollector", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\DiskDiagnostic\Microsoft-Windows-DiskDiagnosticDataCollector", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\DiskDiagnostic\Microsoft-Windows-DiskDiagnosticDataCollector"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1562,8 +1562,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts10 = new TaskService())
-                    ts10.RootFolder.DeleteTask(@"Microsoft\Windows\DiskFootprint\Diagnostics", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\DiskFootprint\Diagnostics", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\DiskFootprint\Diagnostics"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1575,8 +1575,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\FileHistory\File History (maintenance mode)"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1588,8 +1588,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts11 = new TaskService())
-                    ts11.RootFolder.DeleteTask(@"Microsoft\Windows\Maintenance\WinSAT", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Maintenance\WinSAT", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Maintenance\WinSAT"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1601,8 +1601,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts12 = new TaskService())
-                    ts12.RootFolder.DeleteTask(@"Microsoft\Windows\NetTrace\GatherNetworkInfo", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\NetTrace\GatherNetworkInfo", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted:Microsoft\Windows\NetTrace\GatherNetworkInfo"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1614,8 +1614,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts13 = new TaskService())
-                    ts13.RootFolder.DeleteTask(@"Microsoft\Windows\PI\Sqm-Tasks", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\PI\Sqm-Tasks", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\PI\Sqm-Tasks"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1627,8 +1627,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Windows Error Reporting\QueueReporting", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Windows Error Reporting\QueueReporting", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Windows Error Reporting\QueueReporting"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1640,8 +1640,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"NvTmMon_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"NvTmMon_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: NvTmMon_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1653,8 +1653,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"NvTmRep_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"NvTmRep_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: NvTmRep_{B2FE1952-0186-46C3-BAEC-A80AA35AC5B8}"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1666,8 +1666,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\AitAgent", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Application Experience\AitAgent", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted:Microsoft\Windows\Application Experience\AitAgent"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1679,8 +1679,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\FileHistory\File History (maintenance mode)"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1692,8 +1692,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\BthSQM", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\BthSQM", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\BthSQM"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1706,8 +1706,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\FileHistory\File History (maintenance mode)", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\FileHistory\File History (maintenance mode)"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1720,8 +1720,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\KernelCeipTask", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\KernelCeipTask", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\KernelCeipTask"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1734,8 +1734,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Uploader", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Customer Experience Improvement Program\Uploader", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Customer Experience Improvement Program\Uploader"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1747,8 +1747,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1761,8 +1761,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyMonitor", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyMonitor", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Shell\FamilySafetyMonitor"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1774,8 +1774,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyRefresh", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyRefresh", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Shell\FamilySafetyRefresh"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1790,8 +1790,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyUpload", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Shell\FamilySafetyUpload", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Shell\FamilySafetyUpload"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1803,8 +1803,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts14 = new TaskService())
-                    ts14.RootFolder.DeleteTask(@"Microsoft\Windows\WindowsUpdate\Automatic App Update", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\WindowsUpdate\Automatic App Update", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\WindowsUpdate\Automatic App Update"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1817,8 +1817,8 @@ namespace WinfixNEW
 
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\License Manager\TempSignedLicenseExchange", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\License Manager\TempSignedLicenseExchange", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\License Manager\TempSignedLicenseExchange"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1830,8 +1830,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\ApplicationData\DsSvcCleanup", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\ApplicationData\DsSvcCleanup", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\ApplicationData\DsSvcCleanup"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1843,8 +1843,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Windows\Power Efficiency Diagnostics\AnalyzeSystem"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1856,8 +1856,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Office\OfficeTelemetryAgentLogOn", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Office\OfficeTelemetryAgentLogOn", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Office\OfficeTelemetryAgentLogOn"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1869,8 +1869,8 @@ namespace WinfixNEW
             }
             try
             {
-                using (TaskService ts7 = new TaskService())
-                    ts7.RootFolder.DeleteTask(@"Microsoft\Office\OfficeTelemetryAgentFallBack", true);
+                using (TaskService ts = new TaskService())
+                    ts.RootFolder.DeleteTask(@"Microsoft\Office\OfficeTelemetryAgentFallBack", true);
                 console.Items.Add(new MyListBoxItem(Color.LightGray, @"Task deleted: Microsoft\Office\OfficeTelemetryAgentFallBack"));
                 console.SelectedIndex = console.Items.Count - 1;
 
@@ -1998,20 +1998,20 @@ namespace WinfixNEW
                     console.Items.Add(new MyListBoxItem(Color.LightGray, "Uninstalling: " + uninstall + ""));
                     console.SelectedIndex = console.Items.Count - 1;
 
-                    using (PowerShell PowerShellInstance12 = PowerShell.Create())
+                    using (PowerShell PowerShellInstance = PowerShell.Create())
                     {
 
                         if (check_all_packages.Checked)
                         {
-                            PowerShellInstance12.AddCommand("Get-AppxPackage").AddParameter("AllUsers").AddParameter("Name", uninstall.ToString()).AddCommand("Remove-AppxPackage");
+                            PowerShellInstance.AddCommand("Get-AppxPackage").AddParameter("AllUsers").AddParameter("Name", uninstall.ToString()).AddCommand("Remove-AppxPackage");
                         }
                         else
                         {
-                            PowerShellInstance12.AddCommand("Get-AppxPackage").AddParameter("Name", uninstall.ToString()).AddCommand("Remove-AppxPackage");
+                            PowerShellInstance.AddCommand("Get-AppxPackage").AddParameter("Name", uninstall.ToString()).AddCommand("Remove-AppxPackage");
                         }
 
-                        PowerShellInstance12.Invoke();
-                        if (PowerShellInstance12.HadErrors)
+                        PowerShellInstance.Invoke();
+                        if (PowerShellInstance.HadErrors)
                         {
                             console.Items.Add(new MyListBoxItem(Color.Red, "Uninstalling failed: " + uninstall));
                             console.SelectedIndex = console.Items.Count - 1;
@@ -2023,28 +2023,28 @@ namespace WinfixNEW
 
             packages_box.Items.Clear();
 
-            using (PowerShell PowerShellInstance13 = PowerShell.Create())
+            using (PowerShell PowerShellInstance = PowerShell.Create())
             {
                 if (check_all_packages.Checked)
                 {
-                    PowerShellInstance13.AddScript("Get-AppxPackage -AllUsers | Select Name | Out-String -Stream");
+                    PowerShellInstance.AddScript("Get-AppxPackage -AllUsers | Select Name | Out-String -Stream");
                 }
                 else
                 {
-                    PowerShellInstance13.AddScript("Get-AppxPackage | Select Name | Out-String -Stream");
+                    PowerShellInstance.AddScript("Get-AppxPackage | Select Name | Out-String -Stream");
                 }
 
-                string currentJob1 = string.Empty;
+                string appname = string.Empty;
 
-                foreach (PSObject resultObject1 in PowerShellInstance13.Invoke())
+                foreach (PSObject result in PowerShellInstance.Invoke())
                 {
-                    currentJob1 = resultObject1.ToString().Trim();
+                    appname = result.ToString().Trim();
 
-                    if (!String.IsNullOrEmpty(currentJob1))
+                    if (!String.IsNullOrEmpty(appname))
                     {
-                        if (currentJob1.Contains("---") == false && currentJob1 != "Name")
+                        if (appname.Contains("---") == false && appname != "Name")
                         {
-                            packages_box.Items.Add(currentJob1);
+                            packages_box.Items.Add(appname);
                         }
                     }
 
