@@ -379,19 +379,19 @@ namespace WinfixNEW
             // With RegistryValueKind.DWord, the string "0" is converted to a 32-bit integer before
             // it is stored. The stored value is a number, not text.
             registrykey.SetValue("ContentDeliveryAllowed", "0", RegistryValueKind.DWord);
-            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + @key + @" ContentDeliveryAllowed 0"));
+            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + key + @" ContentDeliveryAllowed 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
             registrykey.SetValue("RotatingLockScreenEnabled", "0", RegistryValueKind.DWord);
-            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + @key + @" RotatingLockScreenEnabled 0"));
+            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + key + @" RotatingLockScreenEnabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
             registrykey.SetValue("RotatingLockScreenOverlayEnabled", "0", RegistryValueKind.DWord);
-            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + @key + @" RotatingLockScreenOverlayEnabled 0"));
+            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + key + @" RotatingLockScreenOverlayEnabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
             registrykey.SetValue("SystemPaneSuggestionsEnabled", "0", RegistryValueKind.DWord);
-            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + @key + @" SystemPaneSuggestionsEnabled 0"));
+            console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Adding key: HKCU\\" + key + @" SystemPaneSuggestionsEnabled 0"));
             console.SelectedIndex = console.Items.Count - 1;
 
             registrykey.Close();
@@ -873,17 +873,17 @@ namespace WinfixNEW
             // run moves on to the next one.
             try
             {
-                ServiceController itemServiceController = new ServiceController("DiagTrack");
+                ServiceController sc1 = new ServiceController("DiagTrack");
                 // Stop is only called when the service is neither stopped nor already stopping,
                 // because ServiceController.Stop throws InvalidOperationException on a stopped
                 // service.
-                if ((!itemServiceController.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController.Status.Equals(ServiceControllerStatus.StopPending)))
+                if ((!sc1.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc1.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController.Stop();
+                    sc1.Stop();
                 }
                 // WaitForStatus has no timeout here. It blocks the UI thread until the service
                 // reports Stopped, and the form does not respond while it waits.
-                itemServiceController.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc1.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: DiagTrack"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -895,12 +895,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController2 = new ServiceController("diagnosticshub.standardcollector.service");
-                if ((!itemServiceController2.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController2.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc2 = new ServiceController("diagnosticshub.standardcollector.service");
+                if ((!sc2.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc2.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController2.Stop();
+                    sc2.Stop();
                 }
-                itemServiceController2.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc2.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: diagnosticshub.standardcollector.service"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -912,12 +912,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController3 = new ServiceController("dmwappushservice");
-                if ((!itemServiceController3.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController3.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc3 = new ServiceController("dmwappushservice");
+                if ((!sc3.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc3.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController3.Stop();
+                    sc3.Stop();
                 }
-                itemServiceController3.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc3.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: dmwappushservice"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -929,12 +929,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController4 = new ServiceController("WMPNetworkSvc");
-                if ((!itemServiceController4.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController4.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc4 = new ServiceController("WMPNetworkSvc");
+                if ((!sc4.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc4.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController4.Stop();
+                    sc4.Stop();
                 }
-                itemServiceController4.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc4.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: WMPNetworkSvc"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -946,12 +946,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController5 = new ServiceController("RemoteRegistry");
-                if ((!itemServiceController5.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController5.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc5 = new ServiceController("RemoteRegistry");
+                if ((!sc5.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc5.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController5.Stop();
+                    sc5.Stop();
                 }
-                itemServiceController5.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc5.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: RemoteRegistry"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -963,12 +963,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController6 = new ServiceController("TrkWks");
-                if ((!itemServiceController6.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController6.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc6 = new ServiceController("TrkWks");
+                if ((!sc6.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc6.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController6.Stop();
+                    sc6.Stop();
                 }
-                itemServiceController6.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc6.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: TrkWks "));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -980,12 +980,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController7 = new ServiceController("SysMain");
-                if ((!itemServiceController7.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController7.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc7 = new ServiceController("SysMain");
+                if ((!sc7.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc7.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController7.Stop();
+                    sc7.Stop();
                 }
-                itemServiceController7.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc7.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: Sysmain"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -997,12 +997,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController8 = new ServiceController("MapsBroker");
-                if ((!itemServiceController8.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController8.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc8 = new ServiceController("MapsBroker");
+                if ((!sc8.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc8.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController8.Stop();
+                    sc8.Stop();
                 }
-                itemServiceController8.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc8.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: MapsBroker"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1014,12 +1014,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController9 = new ServiceController("RetailDemo");
-                if ((!itemServiceController9.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController9.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc9 = new ServiceController("RetailDemo");
+                if ((!sc9.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc9.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController9.Stop();
+                    sc9.Stop();
                 }
-                itemServiceController9.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc9.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: RetailDemo"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1031,12 +1031,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController10 = new ServiceController("lfsvc");
-                if ((!itemServiceController10.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController10.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc10 = new ServiceController("lfsvc");
+                if ((!sc10.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc10.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController10.Stop();
+                    sc10.Stop();
                 }
-                itemServiceController10.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc10.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: lfsvc"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1048,12 +1048,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController11 = new ServiceController("RpcLocator");
-                if ((!itemServiceController11.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController11.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc11 = new ServiceController("RpcLocator");
+                if ((!sc11.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc11.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController11.Stop();
+                    sc11.Stop();
                 }
-                itemServiceController11.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc11.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: RpcLocator"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1065,12 +1065,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController12 = new ServiceController("SharedAccess");
-                if ((!itemServiceController12.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController12.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc12 = new ServiceController("SharedAccess");
+                if ((!sc12.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc12.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController12.Stop();
+                    sc12.Stop();
                 }
-                itemServiceController12.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc12.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: SharedAccess"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1082,12 +1082,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController13 = new ServiceController("RemoteRegistry");
-                if ((!itemServiceController13.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController13.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc13 = new ServiceController("RemoteRegistry");
+                if ((!sc13.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc13.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController13.Stop();
+                    sc13.Stop();
                 }
-                itemServiceController13.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc13.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: RemoteRegistry"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1099,12 +1099,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController14 = new ServiceController("NetTcpPortSharing");
-                if ((!itemServiceController14.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController14.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc14 = new ServiceController("NetTcpPortSharing");
+                if ((!sc14.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc14.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController14.Stop();
+                    sc14.Stop();
                 }
-                itemServiceController14.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc14.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: NetTcpPortSharing"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1117,12 +1117,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController16 = new ServiceController("GoogleChromeElevationService");
-                if ((!itemServiceController16.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController16.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc15 = new ServiceController("GoogleChromeElevationService");
+                if ((!sc15.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc15.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController16.Stop();
+                    sc15.Stop();
                 }
-                itemServiceController16.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc15.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: GoogleChromeElevationService"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1134,12 +1134,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController17 = new ServiceController("diagsvc");
-                if ((!itemServiceController17.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController17.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc16 = new ServiceController("diagsvc");
+                if ((!sc16.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc16.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController17.Stop();
+                    sc16.Stop();
                 }
-                itemServiceController17.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc16.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: diagsvc"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
@@ -1151,12 +1151,12 @@ namespace WinfixNEW
 
             try
             {
-                ServiceController itemServiceController18 = new ServiceController("shpamsvc");
-                if ((!itemServiceController18.Status.Equals(ServiceControllerStatus.Stopped)) && (!itemServiceController18.Status.Equals(ServiceControllerStatus.StopPending)))
+                ServiceController sc17 = new ServiceController("shpamsvc");
+                if ((!sc17.Status.Equals(ServiceControllerStatus.Stopped)) && (!sc17.Status.Equals(ServiceControllerStatus.StopPending)))
                 {
-                    itemServiceController18.Stop();
+                    sc17.Stop();
                 }
-                itemServiceController18.WaitForStatus(ServiceControllerStatus.Stopped);
+                sc17.WaitForStatus(ServiceControllerStatus.Stopped);
                 console.Items.Add(new MyListBoxItem(Color.PaleGreen, "Successfully stopped: shpamsvc"));
                 console.SelectedIndex = console.Items.Count - 1;
             }
